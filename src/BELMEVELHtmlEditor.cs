@@ -116,9 +116,43 @@ namespace SyneRen
         CommandBar GeneralFontSettings;
         CommandBar EditOptions;
         bool ShowFileToolbar;
+        bool ReadOnlyMode;
         string UndoHtmlContent;
         string RedoHtmlContent;
         Panel WrapperPanel;
+
+        public BELMEVELHtmlEditor(HtmlTemplateEditorMode EditorMode, Boolean ShowFileToolbar, Boolean ReadOnlyMode)
+        {
+            InitializeComponent();
+
+            this.ShowFileToolbar = ShowFileToolbar;
+            this.ReadOnlyMode = ReadOnlyMode;
+
+            // Nothing can be undone or redone until the first command takes a snapshot.
+            UndoHtmlContent = "#UNDO#";
+            RedoHtmlContent = "#REDO#";
+
+            WebHtmlEditor = new WebBrowser();
+            WebHtmlEditor.DocumentCompleted += new WebBrowserDocumentCompletedEventHandler(WebHtmlEditor_DocumentCompleted);
+
+            ConstructCommandBars(EditorMode, ReadOnlyMode);
+
+            WebHtmlEditor.Navigate("about:blank");
+        }
+
+        /// <summary>
+        /// Each loaded document, the blank one and every file opened later, becomes the editing
+        /// instance, and is switched to design mode unless the editor is read-only.
+        /// </summary>
+        private void WebHtmlEditor_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
+        {
+            HtmlDocumentEditingInstance = (IHTMLDocument2)WebHtmlEditor.Document.DomDocument;
+
+            if (ReadOnlyMode == false)
+            {
+                HtmlDocumentEditingInstance.designMode = "On";
+            }
+        }
 
 
         void AddEditOptionsCommandBar(bool ReadOnlyMode)
@@ -762,38 +796,36 @@ namespace SyneRen
         }
 
         /// <summary>
-        /// Every item is cast to CommandBarButton, but the font settings bar also holds a combo box
-        /// and popups. A failed cast throws out of the loop, so items after it on that bar, and the
-        /// later bars, may keep their previous state. The file bar is optional and is therefore
-        /// null-checked.
+        /// Every item is taken as a CommandBarControl, as the font settings bar also holds a combo
+        /// box and popups. The file bar is optional and is therefore null-checked.
         /// </summary>
         public void EnableToolbar(Boolean Enable)
         {
             try
             {
-                foreach (CommandBarButton Item in EditOptions.Controls)
+                foreach (CommandBarControl Item in EditOptions.Controls)
                 {
                     Item.Enabled = Enable;
                 }
 
-                foreach (CommandBarButton Item in GeneralFontSettings.Controls)
+                foreach (CommandBarControl Item in GeneralFontSettings.Controls)
                 {
                     Item.Enabled = Enable;
                 }
 
-                foreach (CommandBarButton Item in GeneralHtmlOptions.Controls)
+                foreach (CommandBarControl Item in GeneralHtmlOptions.Controls)
                 {
                     Item.Enabled = Enable;
                 }
 
-                foreach (CommandBarButton Item in AdditionalFontOptions.Controls)
+                foreach (CommandBarControl Item in AdditionalFontOptions.Controls)
                 {
                     Item.Enabled = Enable;
                 }
 
                 if (AdditionalFileOptions != null)
                 {
-                    foreach (CommandBarButton Item in AdditionalFileOptions.Controls)
+                    foreach (CommandBarControl Item in AdditionalFileOptions.Controls)
                     {
                         Item.Enabled = Enable;
                     }
@@ -867,8 +899,8 @@ namespace SyneRen
         void HtmlEditorBeforeContentChanged()
         {
             // "#REDO#" is the marker for "nothing to redo" and is checked in tsbRedo_Click. Undo
-            // checks the separate marker "#UNDO#", which nothing shown here assigns. While
-            // UndoHtmlContent is still null, that check therefore passes.
+            // checks the separate marker "#UNDO#", which the constructor assigns and the snapshot
+            // below replaces.
             RedoHtmlContent = "#REDO#";
             BtnRedo.Enabled = false;
 
@@ -1286,9 +1318,9 @@ namespace SyneRen
         {
             try
             {
-                // Before any edit has been recorded, UndoHtmlContent is null, so this writes an
-                // empty document. The current text is kept in RedoHtmlContent before the document
-                // is rewritten, so it can be restored.
+                // Before any edit has been recorded, UndoHtmlContent still holds the "#UNDO#" marker
+                // and nothing happens. The current text is kept in RedoHtmlContent before the
+                // document is rewritten, so it can be restored.
                 if (UndoHtmlContent != "#UNDO#")
                 {
                     BtnRedo.Enabled = true;
@@ -1512,11 +1544,10 @@ namespace SyneRen
 
                 // Font-size item ids run from FontSizeOffset + 1 to FontSizeOffset + 7.
                 // Subtracting the offset gives the HTML size directly. For example, id 113 gives
-                // 113 - 110 = 3, and the + 1 then yields 4. The popup itself has id 0, so it never
-                // reaches this branch.
+                // 113 - 110 = 3. The popup itself has id 0, so it never reaches this branch.
                 if (e.control.Id >= FontSizeOffset && e.control.Id < ForeColorOffset)
                 {
-                    cbxFontSize_SelectedIndexChanged(e.control.Id - FontSizeOffset + 1);
+                    cbxFontSize_SelectedIndexChanged(e.control.Id - FontSizeOffset);
                 }
                 else if (e.control.Id >= ForeColorOffset && e.control.Id < AlignLeft)
                 {

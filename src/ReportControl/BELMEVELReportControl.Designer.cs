@@ -45,6 +45,7 @@ namespace SyneRen.ReportControl
             this.largeDotsToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.dashesToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.solidToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.gridLineColorToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
             this.autoFormatToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -119,7 +120,8 @@ namespace SyneRen.ReportControl
             // 
             this.gridLineStylesToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.horizontalToolStripMenuItem,
-            this.verticalToolStripMenuItem});
+            this.verticalToolStripMenuItem,
+            this.gridLineColorToolStripMenuItem});
             this.gridLineStylesToolStripMenuItem.Name = "gridLineStylesToolStripMenuItem";
             this.gridLineStylesToolStripMenuItem.Size = new System.Drawing.Size(236, 22);
             this.gridLineStylesToolStripMenuItem.Text = "Grid &Line Styles";
@@ -222,6 +224,13 @@ namespace SyneRen.ReportControl
             this.solidToolStripMenuItem1.Size = new System.Drawing.Size(145, 22);
             this.solidToolStripMenuItem1.Text = "S&olid";
             this.solidToolStripMenuItem1.Click += new System.EventHandler(this.solidToolStripMenuItem1_Click);
+            // 
+            // gridLineColorToolStripMenuItem
+            // 
+            this.gridLineColorToolStripMenuItem.Name = "gridLineColorToolStripMenuItem";
+            this.gridLineColorToolStripMenuItem.Size = new System.Drawing.Size(129, 22);
+            this.gridLineColorToolStripMenuItem.Text = "Grid Line &Color...";
+            this.gridLineColorToolStripMenuItem.Click += new System.EventHandler(this.gridLineColorToolStripMenuItem_Click);
             // 
             // toolStripMenuItem1
             // 
@@ -502,6 +511,7 @@ namespace SyneRen.ReportControl
         private System.Windows.Forms.ToolStripMenuItem largeDotsToolStripMenuItem1;
         private System.Windows.Forms.ToolStripMenuItem dashesToolStripMenuItem1;
         private System.Windows.Forms.ToolStripMenuItem solidToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem gridLineColorToolStripMenuItem;
         
         private System.Windows.Forms.ColorDialog colorDialog1;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator5;

@@ -298,14 +298,11 @@ namespace SyneRen.ReportControl
                 }
 
                 this.multiToolStripMenuItem.Checked = false;
-                // Multi-line Layout counts as on when the clicked column has either alignment that
-                // multiToolStripMenuItem_Click assigns.
+                // Multi-line Layout counts as on only when the clicked column breaks words, the
+                // alignment that multiToolStripMenuItem_Click assigns when turning it on.
                 switch (aReportColumn.Alignment)
                 {
                     case XTPColumnAlignment.xtpAlignmentWordBreak:
-                        this.multiToolStripMenuItem.Checked = true;
-                        break;
-                    case XTPColumnAlignment.xtpAlignmentIconLeft:
                         this.multiToolStripMenuItem.Checked = true;
                         break;
                 }
