@@ -395,6 +395,14 @@ namespace AxXtremeCommandBars
             ArrangeBars();
         }
 
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            // Once shown, the host is told the client area even if its size never changes.
+            LastClientRect = Rectangle.Empty;
+            ArrangeBars();
+        }
+
         void HostParent_Resize(object sender, EventArgs e)
         {
             ArrangeBars();

@@ -249,7 +249,26 @@ namespace Tests
                 Assert.Equal(Count, Grid.FreezeColumnsCount);
                 Assert.Equal(Count == 0, Grid.AutoColumnSizing);
             }
-            Assert.NotNull(Item("Grid &Line Styles", "Grid Line &Color..."));
+        }
+
+        [Fact]
+        public void GridLineColorComesFromTheColourDialog()
+        {
+            Timer Chooser = new Timer();
+            Chooser.Interval = 200;
+            Chooser.Tick += delegate
+            {
+                Form Dialog = Application.OpenForms.Cast<Form>().LastOrDefault(Open => Open.Modal);
+                if (Dialog == null) return;
+                Chooser.Stop();
+                Host.Field<ColorDialog>(Report, "colorDialog1").Color = System.Drawing.Color.FromArgb(0x12, 0x34, 0x56);
+                Dialog.DialogResult = DialogResult.OK;
+            };
+            Chooser.Start();
+
+            Item("Grid &Line Styles", "Grid Line &Color...").PerformClick();
+
+            Assert.Equal(0x563412u, Grid.PaintManager.GridLineColor);
         }
 
         [Fact]
