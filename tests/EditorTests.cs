@@ -114,6 +114,24 @@ namespace Tests
         }
 
         [Fact]
+        public void SaveWithoutHostWritesTheFileChosenInSaveAs()
+        {
+            BELMEVELHtmlEditor Editor = Open(Mode.FullEditor, true, false);
+            string Target = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".htm");
+            Host.AnswerNextDialog(Dialog =>
+            {
+                // Types the name into the dialog's file name box and presses its Save button.
+                Dialog.Controls.OfType<ComboBox>().Single(Box => Box.Text == "").Text = Target;
+                Dialog.Controls.OfType<Button>().Single(Button => Button.Text == "Save").PerformClick();
+            });
+
+            Item(Editor, "Save").PerformClick();
+
+            Assert.True(System.IO.File.Exists(Target));
+            System.IO.File.Delete(Target);
+        }
+
+        [Fact]
         public void SecureWorkflowCallAsksTheHostForTheLink()
         {
             BELMEVELHtmlEditor Editor = Open(Mode.EmailTemplateEditor, false, false);

@@ -61,6 +61,21 @@ namespace Tests
             }
         }
 
+        /// <summary>Hands the next modal dialog, once it is open, to Answer.</summary>
+        public static void AnswerNextDialog(Action<Form> Answer)
+        {
+            Timer Waiting = new Timer();
+            Waiting.Interval = 200;
+            Waiting.Tick += delegate
+            {
+                Form Dialog = Application.OpenForms.Cast<Form>().LastOrDefault(Open => Open.Modal);
+                if (Dialog == null) return;
+                Waiting.Dispose();
+                Answer(Dialog);
+            };
+            Waiting.Start();
+        }
+
         public static T OpenForm<T>() where T : Form
         {
             return Application.OpenForms.OfType<T>().Single(Candidate => Candidate.Visible);

@@ -254,17 +254,11 @@ namespace Tests
         [Fact]
         public void GridLineColorComesFromTheColourDialog()
         {
-            Timer Chooser = new Timer();
-            Chooser.Interval = 200;
-            Chooser.Tick += delegate
+            Host.AnswerNextDialog(Dialog =>
             {
-                Form Dialog = Application.OpenForms.Cast<Form>().LastOrDefault(Open => Open.Modal);
-                if (Dialog == null) return;
-                Chooser.Stop();
                 Host.Field<ColorDialog>(Report, "colorDialog1").Color = System.Drawing.Color.FromArgb(0x12, 0x34, 0x56);
                 Dialog.DialogResult = DialogResult.OK;
-            };
-            Chooser.Start();
+            });
 
             Item("Grid &Line Styles", "Grid Line &Color...").PerformClick();
 
