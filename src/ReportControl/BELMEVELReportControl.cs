@@ -697,8 +697,8 @@ namespace SyneRen.ReportControl
                     // top-left corner on screen.
                     afrmFilterRows.Left = pos.X + 50;
                     afrmFilterRows.Top = pos.Y + 50;
-                    // The filter form receives this control through Tag. frmFilterRows is
-                    // presumably expected to read it from there.
+                    // The filter form receives this control through Tag. frmFilterRows reads
+                    // it from there.
                     afrmFilterRows.Tag = this;
                     afrmFilterRows.Show();
                 }
