@@ -92,6 +92,10 @@ namespace SyneRen
         const int FileSaveAs = 503;
         const int FileExit = 504;
 
+        // The colour names handed to the browser, in the order of the items added in
+        // AddColorsToButtonPopup. The items' captions are translated, so they can't be sent.
+        static readonly String[] ColorNames = { "Black", "Gray", "DarkGray", "LightGray", "White", "Aquamarine", "Blue", "Navy", "Purple", "DeepPink", "Violet", "Pink", "DarkGreen", "Green", "YellowGreen", "Yellow", "Orange", "Red", "Brown", "BurlyWood", "Beige" };
+
         public bool FullColorMenus { get; set; }
 
 
@@ -614,6 +618,9 @@ namespace SyneRen
                     ImageManagerMain.Icons.AddBitmap(IconBitmap.GetHbitmap().ToInt32(), IndexOffset + 19);
                     DrawObjectOnBitmap(Formatter, IsText, Brushes.Beige);
                     ImageManagerMain.Icons.AddBitmap(IconBitmap.GetHbitmap().ToInt32(), IndexOffset + 20);
+
+                    Formatter.Dispose();
+                    IconBitmap.Dispose();
                 }
 
             }
@@ -629,7 +636,10 @@ namespace SyneRen
             {
                 if (IsText == true)
                 {
-                    CurrentGraphics.DrawString("T", new Font(FontFamily.GenericSerif, 12), ColorToDraw, new PointF(0, 0));
+                    using (Font TextFont = new Font(FontFamily.GenericSerif, 12))
+                    {
+                        CurrentGraphics.DrawString("T", TextFont, ColorToDraw, new PointF(0, 0));
+                    }
                 }
                 else
                 {
@@ -1243,10 +1253,12 @@ namespace SyneRen
             {
                 IHTMLTxtRange range = (IHTMLTxtRange)HtmlDocumentEditingInstance.selection.createRange();
 
-                frmCreateTable TemporaryTable = new frmCreateTable();
-                if (TemporaryTable.ShowDialog(this) == DialogResult.OK)
+                using (frmCreateTable TemporaryTable = new frmCreateTable())
                 {
-                    range.pasteHTML(CreateTableHtml(TemporaryTable.NumberRows, TemporaryTable.NumberColumns, TemporaryTable.Border));
+                    if (TemporaryTable.ShowDialog(this) == DialogResult.OK)
+                    {
+                        range.pasteHTML(CreateTableHtml(TemporaryTable.NumberRows, TemporaryTable.NumberColumns, TemporaryTable.Border));
+                    }
                 }
 
             }
@@ -1378,13 +1390,14 @@ namespace SyneRen
 
         /// <summary>
         /// Navigating to a blank page replaces the document without prompting. Unsaved changes are
-        /// lost.
+        /// lost. The opened file's name is forgotten, so the next Save asks for a new one.
         /// </summary>
         private void tsbNew_Click()
         {
             try
             {
                 WebHtmlEditor.Navigate("about:blank");
+                CurrentFilename = null;
             }
             catch (Exception Ex)
             {
@@ -1449,10 +1462,9 @@ namespace SyneRen
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception Ex)
             {
-
-
+                MessageBox.Show(Ex.Message, "BELMEVEL Email Template Designer", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
 
@@ -1515,10 +1527,9 @@ namespace SyneRen
                     Writer.Close();
                 }
             }
-            catch (Exception)
+            catch (Exception Ex)
             {
-
-
+                MessageBox.Show(Ex.Message, "BELMEVEL Email Template Designer", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -1551,16 +1562,14 @@ namespace SyneRen
                 }
                 else if (e.control.Id >= ForeColorOffset && e.control.Id < AlignLeft)
                 {
-                    // The caption doubles as the colour name passed to the ForeColor command. The
-                    // colour items are added with translated captions, so the string sent is
-                    // whatever Helper.Translate returned for that colour.
-                    tsbSelectColor_Click(e.control.Caption, e.control.IconId);
+                    // The colour items start at ForeColorOffset + 1; their position gives the
+                    // colour name, as the captions are translated.
+                    tsbSelectColor_Click(ColorNames[e.control.Id - ForeColorOffset - 1], e.control.IconId);
                 }
                 else if(e.control.Id >= BackColorOffset && e.control.Id < FontBold)
                 {
-                    // This also catches the back-colour popup id itself (215), passing its caption
-                    // "Back Colour" as a colour name.
-                    tsbBackColor_Click(e.control.Caption, e.control.IconId);
+                    // The colour items start at BackColorOffset, the back-colour popup's own id.
+                    tsbBackColor_Click(ColorNames[e.control.Id - BackColorOffset], e.control.IconId);
                 }
                 else
                 {

@@ -131,6 +131,52 @@ namespace Tests
             System.IO.File.Delete(Target);
         }
 
+        /// <summary>Sets the name that Open keeps; Mono's browser loads no file, so Open itself stops short of it.</summary>
+        static string Opened(BELMEVELHtmlEditor Editor, string FileName)
+        {
+            Host.SetField(Editor, "CurrentFilename", FileName);
+            return FileName;
+        }
+
+        [Fact]
+        public void SaveAfterNewAsksForANameInsteadOfOverwritingTheOpenedFile()
+        {
+            BELMEVELHtmlEditor Editor = Open(Mode.FullEditor, true, false);
+            string Template = Opened(Editor, System.IO.Path.GetTempFileName());
+            System.IO.File.WriteAllText(Template, "opened");
+            Form Asked = null;
+            Host.AnswerNextDialog(Dialog =>
+            {
+                Asked = Dialog;
+                Dialog.Controls.OfType<Button>().Single(Button => Button.Text == "Cancel").PerformClick();
+            });
+
+            Item(Editor, "New").PerformClick();
+            Item(Editor, "Save").PerformClick();
+
+            Assert.NotNull(Asked);
+            Assert.Equal("opened", System.IO.File.ReadAllText(Template));
+            System.IO.File.Delete(Template);
+        }
+
+        [Fact]
+        public void SaveThatCannotWriteShowsWhy()
+        {
+            BELMEVELHtmlEditor Editor = Open(Mode.FullEditor, true, false);
+            // The opened file's folder has gone since.
+            Opened(Editor, System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString(), "template.htm"));
+            string Shown = null;
+            Host.AnswerNextDialog(Dialog =>
+            {
+                Shown = Dialog.Text;
+                Dialog.Close();
+            });
+
+            Item(Editor, "Save").PerformClick();
+
+            Assert.Equal("BELMEVEL Email Template Designer", Shown);
+        }
+
         [Fact]
         public void SecureWorkflowCallAsksTheHostForTheLink()
         {

@@ -47,6 +47,11 @@ namespace Tests
             return (T)Target.GetType().GetField(Name, Members).GetValue(Target);
         }
 
+        public static void SetField(object Target, string Name, object Value)
+        {
+            Target.GetType().GetField(Name, Members).SetValue(Target, Value);
+        }
+
         /// <summary>Every item of a strip, with the items of its drop-downs.</summary>
         public static IEnumerable<ToolStripItem> Items(ToolStrip Strip)
         {

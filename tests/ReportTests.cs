@@ -294,11 +294,15 @@ namespace Tests
         }
 
         [Fact]
-        public void CtrlF1OpensTheMenu()
+        public void CtrlF1OpensTheMenuWhoseColumnItemsWaitForAHeaderClick()
         {
             Host.Press(Grid, Keys.Control | Keys.F1);
 
             Assert.True(Menu.Visible);
+            Item("&Remove This Column").PerformClick();
+            Item("&Right").PerformClick();
+            Assert.All(Grid.Columns.Cast<ReportColumn>(), Shown => Assert.True(Shown.Visible));
+            Assert.All(Grid.Columns.Cast<ReportColumn>(), Shown => Assert.Equal(XTPColumnAlignment.xtpAlignmentLeft, Shown.Alignment));
         }
     }
 }

@@ -394,7 +394,8 @@ namespace SyneRen.ReportControl
         private void removeColumnToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // Hides the column rather than deleting it, so the field chooser can bring it back.
-            // This throws if no header has been clicked yet.
+            // Nothing happens if no header has been clicked yet, as when Ctrl+F1 opened the menu.
+            if (this.TrackingColumn == null) { return; }
             this.TrackingColumn.Visible = false;
         }
 
@@ -414,6 +415,7 @@ namespace SyneRen.ReportControl
 
         private void leftToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (this.TrackingColumn == null) { return; }
             this.TrackingColumn.Alignment = XTPColumnAlignment.xtpAlignmentLeft;
             this.leftToolStripMenuItem.Checked = true;
             this.rightToolStripMenuItem.Checked = false;
@@ -423,6 +425,7 @@ namespace SyneRen.ReportControl
 
         private void rightToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (this.TrackingColumn == null) { return; }
             this.TrackingColumn.Alignment = XTPColumnAlignment.xtpAlignmentRight;
             this.leftToolStripMenuItem.Checked = false;
             this.rightToolStripMenuItem.Checked = true;
@@ -432,6 +435,7 @@ namespace SyneRen.ReportControl
 
         private void centreToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (this.TrackingColumn == null) { return; }
             this.TrackingColumn.Alignment = XTPColumnAlignment.xtpAlignmentCenter;
             this.leftToolStripMenuItem.Checked = false;
             this.rightToolStripMenuItem.Checked = false;
