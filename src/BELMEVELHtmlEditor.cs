@@ -1575,100 +1575,100 @@ namespace SyneRen
                 {
                     switch (e.control.Id)
                     {
-                        case 100:
+                        case FontSelectComboBox:
                             cbxFontName_SelectedIndexChanged(((CommandBarComboBox)e.control).Text);
                             break;
-                        case 200:
+                        case AlignLeft:
                             tsbLeftAlign_Click();
                             break;
-                        case 201:
+                        case AlignRight:
                             tsbRightAlign_Click();
                             break;
-                        case 202:
+                        case AlignCenter:
                             tsbCenterAlign_Click();
                             break;
-                        case 203:
+                        case FullJustify:
                             tsbJustifyFull_Click();
                             break;
-                        case 204:
+                        case BulletList:
                             tsbBulletedList_Click();
                             break;
-                        case 205:
+                        case NumberedList:
                             tsbNumberList_Click();
                             break;
-                        case 206:
+                        case IncreaseIndent:
                             tsbIncreaseIndent_Click();
                             break;
-                        case 207:
+                        case DecreaseIndent:
                             tsbDecreaseIndent_Click();
                             break;
-                        case 214:
+                        case InsertSecureWorkflowCall:
                             tsbInsertSecureHyperlink_Click();
                             break;
-                        case 208:
+                        case InsertHyperlink:
                             tsbInsertHyperlink_Click();
                             break;
-                        case 209:
+                        case RemoveLink:
                             tsbUnlink_Click();
                             break;
-                        case 210:
+                        case InsertImage:
                             tsbInsertImage_Click();
                             break;
-                        case 211:
+                        case InsertTable:
                             tsbInsertTable_Click();
                             break;
-                        case 212:
+                        case InsertRule:
                             tsbInsertRule_Click();
                             break;
-                        case 300:
+                        case FontBold:
                             tsbBold_Click();
                             break;
-                        case 301:
+                        case FontItalic:
                             tsbItalic_Click();
                             break;
-                        case 302:
+                        case FontUnderline:
                             tsbUnderline_Click();
                             break;
-                        case 303:
+                        case FontStrikeThrough:
                             tsbStrikethrough_Click();
                             break;
-                        case 304:
+                        case FontSuperScript:
                             tsbSuperscript_Click();
                             break;
-                        case 305:
+                        case FontSubScript:
                             tsbSubscript_Click();
                             break;
-                        case 306:
+                        case RemoveFormat:
                             tsbRemoveFormat_Click();
                             break;
-                        case 400:
+                        case SelectCopy:
                             tsbCopy_Click();
                             break;
-                        case 401:
+                        case SelectCut:
                             tsbCut_Click();
                             break;
-                        case 402:
+                        case SelectPaste:
                             tsbPaste_Click();
                             break;
-                        case 403:
+                        case SelectUndo:
                             tsbUndo_Click();
                             break;
-                        case 404:
+                        case SelectRedo:
                             tsbRedo_Click();
                             break;
-                        case 405:
+                        case SelectPrint:
                             tsbPrint_Click();
                             break;
-                        case 500:
+                        case FileNew:
                             tsbNew_Click();
                             break;
-                        case 501:
+                        case FileOpen:
                             tsbOpen_Click();
                             break;
-                        case 502:
+                        case FileSave:
                             tsbSave_Click();
                             break;
-                        case 503:
+                        case FileSaveAs:
                             tsbSaveAs_Click();
                             break;
                         default:
