@@ -233,10 +233,10 @@ namespace SyneRen
 
                 // Tahoma is selected by default when installed. Otherwise the first installed
                 // family is used; a machine with no fonts would make index 0 invalid.
-                Int32 Temp = Combo.FindItem("Tahoma");
-                if (Temp != -1)
+                Int32 TahomaIndex = Combo.FindItem("Tahoma");
+                if (TahomaIndex != -1)
                 {
-                    Combo.ListIndex = Temp;
+                    Combo.ListIndex = TahomaIndex;
                 }
                 else
                 {
@@ -253,11 +253,9 @@ namespace SyneRen
                 ColorDropDownButton.IconId = FontSizeOffset;
                 ColorDropDownButton.Style = XTPButtonStyle.xtpButtonIcon;
 
-                CommandBarButton ColorButton;
-
                 for (Int32 Index = 1; Index < 8; Index++)
                 {
-                    ColorButton = (CommandBarButton)ColorDropDownButton.CommandBar.Controls.Add(XTPControlType.xtpControlButton, Index + FontSizeOffset, Index.ToString(), -1, false);
+                    ColorDropDownButton.CommandBar.Controls.Add(XTPControlType.xtpControlButton, Index + FontSizeOffset, Index.ToString(), -1, false);
                 }
 
 
@@ -574,52 +572,52 @@ namespace SyneRen
                     // previous one; the text "T" swatches keep showing earlier colours around the
                     // glyph.
                     Bitmap IconBitmap = new Bitmap(16, 16);
-                    Graphics Formatter = Graphics.FromImage(IconBitmap);
+                    Graphics IconGraphics = Graphics.FromImage(IconBitmap);
 
-                    DrawObjectOnBitmap(Formatter, IsText, Brushes.Black);
+                    DrawObjectOnBitmap(IconGraphics, IsText, Brushes.Black);
                     ImageManagerMain.Icons.AddBitmap(IconBitmap.GetHbitmap().ToInt32(), IndexOffset);
-                    DrawObjectOnBitmap(Formatter, IsText, Brushes.Gray);
+                    DrawObjectOnBitmap(IconGraphics, IsText, Brushes.Gray);
                     ImageManagerMain.Icons.AddBitmap(IconBitmap.GetHbitmap().ToInt32(), IndexOffset + 1);
-                    DrawObjectOnBitmap(Formatter, IsText, Brushes.DarkGray);
+                    DrawObjectOnBitmap(IconGraphics, IsText, Brushes.DarkGray);
                     ImageManagerMain.Icons.AddBitmap(IconBitmap.GetHbitmap().ToInt32(), IndexOffset + 2);
-                    DrawObjectOnBitmap(Formatter, IsText, Brushes.LightGray);
+                    DrawObjectOnBitmap(IconGraphics, IsText, Brushes.LightGray);
                     ImageManagerMain.Icons.AddBitmap(IconBitmap.GetHbitmap().ToInt32(), IndexOffset + 3);
-                    DrawObjectOnBitmap(Formatter, IsText, Brushes.White);
+                    DrawObjectOnBitmap(IconGraphics, IsText, Brushes.White);
                     ImageManagerMain.Icons.AddBitmap(IconBitmap.GetHbitmap().ToInt32(), IndexOffset + 4);
-                    DrawObjectOnBitmap(Formatter, IsText, Brushes.Aquamarine);
+                    DrawObjectOnBitmap(IconGraphics, IsText, Brushes.Aquamarine);
                     ImageManagerMain.Icons.AddBitmap(IconBitmap.GetHbitmap().ToInt32(), IndexOffset + 5);
-                    DrawObjectOnBitmap(Formatter, IsText, Brushes.Blue);
+                    DrawObjectOnBitmap(IconGraphics, IsText, Brushes.Blue);
                     ImageManagerMain.Icons.AddBitmap(IconBitmap.GetHbitmap().ToInt32(), IndexOffset + 6);
-                    DrawObjectOnBitmap(Formatter, IsText, Brushes.Navy);
+                    DrawObjectOnBitmap(IconGraphics, IsText, Brushes.Navy);
                     ImageManagerMain.Icons.AddBitmap(IconBitmap.GetHbitmap().ToInt32(), IndexOffset + 7);
-                    DrawObjectOnBitmap(Formatter, IsText, Brushes.Purple);
+                    DrawObjectOnBitmap(IconGraphics, IsText, Brushes.Purple);
                     ImageManagerMain.Icons.AddBitmap(IconBitmap.GetHbitmap().ToInt32(), IndexOffset + 8);
-                    DrawObjectOnBitmap(Formatter, IsText, Brushes.DeepPink);
+                    DrawObjectOnBitmap(IconGraphics, IsText, Brushes.DeepPink);
                     ImageManagerMain.Icons.AddBitmap(IconBitmap.GetHbitmap().ToInt32(), IndexOffset + 9);
-                    DrawObjectOnBitmap(Formatter, IsText, Brushes.Violet);
+                    DrawObjectOnBitmap(IconGraphics, IsText, Brushes.Violet);
                     ImageManagerMain.Icons.AddBitmap(IconBitmap.GetHbitmap().ToInt32(), IndexOffset + 10);
-                    DrawObjectOnBitmap(Formatter, IsText, Brushes.Pink);
+                    DrawObjectOnBitmap(IconGraphics, IsText, Brushes.Pink);
                     ImageManagerMain.Icons.AddBitmap(IconBitmap.GetHbitmap().ToInt32(), IndexOffset + 11);
-                    DrawObjectOnBitmap(Formatter, IsText, Brushes.DarkGreen);
+                    DrawObjectOnBitmap(IconGraphics, IsText, Brushes.DarkGreen);
                     ImageManagerMain.Icons.AddBitmap(IconBitmap.GetHbitmap().ToInt32(), IndexOffset + 12);
-                    DrawObjectOnBitmap(Formatter, IsText, Brushes.Green);
+                    DrawObjectOnBitmap(IconGraphics, IsText, Brushes.Green);
                     ImageManagerMain.Icons.AddBitmap(IconBitmap.GetHbitmap().ToInt32(), IndexOffset + 13);
-                    DrawObjectOnBitmap(Formatter, IsText, Brushes.YellowGreen);
+                    DrawObjectOnBitmap(IconGraphics, IsText, Brushes.YellowGreen);
                     ImageManagerMain.Icons.AddBitmap(IconBitmap.GetHbitmap().ToInt32(), IndexOffset + 14);
-                    DrawObjectOnBitmap(Formatter, IsText, Brushes.Yellow);
+                    DrawObjectOnBitmap(IconGraphics, IsText, Brushes.Yellow);
                     ImageManagerMain.Icons.AddBitmap(IconBitmap.GetHbitmap().ToInt32(), IndexOffset + 15);
-                    DrawObjectOnBitmap(Formatter, IsText, Brushes.Orange);
+                    DrawObjectOnBitmap(IconGraphics, IsText, Brushes.Orange);
                     ImageManagerMain.Icons.AddBitmap(IconBitmap.GetHbitmap().ToInt32(), IndexOffset + 16);
-                    DrawObjectOnBitmap(Formatter, IsText, Brushes.Red);
+                    DrawObjectOnBitmap(IconGraphics, IsText, Brushes.Red);
                     ImageManagerMain.Icons.AddBitmap(IconBitmap.GetHbitmap().ToInt32(), IndexOffset + 17);
-                    DrawObjectOnBitmap(Formatter, IsText, Brushes.Brown);
+                    DrawObjectOnBitmap(IconGraphics, IsText, Brushes.Brown);
                     ImageManagerMain.Icons.AddBitmap(IconBitmap.GetHbitmap().ToInt32(), IndexOffset + 18);
-                    DrawObjectOnBitmap(Formatter, IsText, Brushes.BurlyWood);
+                    DrawObjectOnBitmap(IconGraphics, IsText, Brushes.BurlyWood);
                     ImageManagerMain.Icons.AddBitmap(IconBitmap.GetHbitmap().ToInt32(), IndexOffset + 19);
-                    DrawObjectOnBitmap(Formatter, IsText, Brushes.Beige);
+                    DrawObjectOnBitmap(IconGraphics, IsText, Brushes.Beige);
                     ImageManagerMain.Icons.AddBitmap(IconBitmap.GetHbitmap().ToInt32(), IndexOffset + 20);
 
-                    Formatter.Dispose();
+                    IconGraphics.Dispose();
                     IconBitmap.Dispose();
                 }
 
@@ -1253,11 +1251,11 @@ namespace SyneRen
             {
                 IHTMLTxtRange range = (IHTMLTxtRange)HtmlDocumentEditingInstance.selection.createRange();
 
-                using (frmCreateTable TemporaryTable = new frmCreateTable())
+                using (frmCreateTable CreateTableDialog = new frmCreateTable())
                 {
-                    if (TemporaryTable.ShowDialog(this) == DialogResult.OK)
+                    if (CreateTableDialog.ShowDialog(this) == DialogResult.OK)
                     {
-                        range.pasteHTML(CreateTableHtml(TemporaryTable.NumberRows, TemporaryTable.NumberColumns, TemporaryTable.Border));
+                        range.pasteHTML(CreateTableHtml(CreateTableDialog.NumberRows, CreateTableDialog.NumberColumns, CreateTableDialog.Border));
                     }
                 }
 
