@@ -35,26 +35,26 @@ namespace SyneRen.ReportControl
             this.gridLineStylesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.horizontalToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.noGridLinesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.vertsmallDotsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.horizontalSmallDotsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.largeDotsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.dashesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.solidToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.verticalToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.noGirdLinesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.noGridLinesToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.smallDotsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.largeDotsToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.dashesToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.solidToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.gridLineColorToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.columnHeadersToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
-            this.autoFormatToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.freezeColumnsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.none0ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem3 = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem4 = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem5 = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem6 = new System.Windows.Forms.ToolStripMenuItem();
+            this.freeze1ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.freeze2ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.freeze3ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.freeze4ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.freeze5ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator5 = new System.Windows.Forms.ToolStripSeparator();
             this.groupByBoxToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.groupByFieldToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -108,9 +108,9 @@ namespace SyneRen.ReportControl
             // 
             this.customizeToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.gridLineStylesToolStripMenuItem,
-            this.toolStripMenuItem1,
+            this.columnHeadersToolStripMenuItem,
             this.toolStripSeparator4,
-            this.autoFormatToolStripMenuItem});
+            this.freezeColumnsToolStripMenuItem});
             this.customizeToolStripMenuItem.Name = "customizeToolStripMenuItem";
             this.customizeToolStripMenuItem.Size = new System.Drawing.Size(210, 22);
             this.customizeToolStripMenuItem.Text = "Customi&ze";
@@ -130,7 +130,7 @@ namespace SyneRen.ReportControl
             // 
             this.horizontalToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.noGridLinesToolStripMenuItem,
-            this.vertsmallDotsToolStripMenuItem,
+            this.horizontalSmallDotsToolStripMenuItem,
             this.largeDotsToolStripMenuItem,
             this.dashesToolStripMenuItem,
             this.solidToolStripMenuItem});
@@ -146,12 +146,12 @@ namespace SyneRen.ReportControl
             this.noGridLinesToolStripMenuItem.Text = "&No Grid Lines";
             this.noGridLinesToolStripMenuItem.Click += new System.EventHandler(this.noGridLinesToolStripMenuItem_Click);
             // 
-            // vertsmallDotsToolStripMenuItem
+            // horizontalSmallDotsToolStripMenuItem
             // 
-            this.vertsmallDotsToolStripMenuItem.Name = "vertsmallDotsToolStripMenuItem";
-            this.vertsmallDotsToolStripMenuItem.Size = new System.Drawing.Size(145, 22);
-            this.vertsmallDotsToolStripMenuItem.Text = "&Small Dots";
-            this.vertsmallDotsToolStripMenuItem.Click += new System.EventHandler(this.vertsmallDotsToolStripMenuItem_Click);
+            this.horizontalSmallDotsToolStripMenuItem.Name = "horizontalSmallDotsToolStripMenuItem";
+            this.horizontalSmallDotsToolStripMenuItem.Size = new System.Drawing.Size(145, 22);
+            this.horizontalSmallDotsToolStripMenuItem.Text = "&Small Dots";
+            this.horizontalSmallDotsToolStripMenuItem.Click += new System.EventHandler(this.horizontalSmallDotsToolStripMenuItem_Click);
             // 
             // largeDotsToolStripMenuItem
             // 
@@ -179,7 +179,7 @@ namespace SyneRen.ReportControl
             // verticalToolStripMenuItem
             // 
             this.verticalToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.noGirdLinesToolStripMenuItem,
+            this.noGridLinesToolStripMenuItem1,
             this.smallDotsToolStripMenuItem,
             this.largeDotsToolStripMenuItem1,
             this.dashesToolStripMenuItem1,
@@ -188,14 +188,14 @@ namespace SyneRen.ReportControl
             this.verticalToolStripMenuItem.Size = new System.Drawing.Size(129, 22);
             this.verticalToolStripMenuItem.Text = "&Vertical";
             // 
-            // noGirdLinesToolStripMenuItem
+            // noGridLinesToolStripMenuItem1
             // 
-            this.noGirdLinesToolStripMenuItem.Checked = true;
-            this.noGirdLinesToolStripMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.noGirdLinesToolStripMenuItem.Name = "noGirdLinesToolStripMenuItem";
-            this.noGirdLinesToolStripMenuItem.Size = new System.Drawing.Size(145, 22);
-            this.noGirdLinesToolStripMenuItem.Text = "&No Grid Lines";
-            this.noGirdLinesToolStripMenuItem.Click += new System.EventHandler(this.noGirdLinesToolStripMenuItem_Click);
+            this.noGridLinesToolStripMenuItem1.Checked = true;
+            this.noGridLinesToolStripMenuItem1.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.noGridLinesToolStripMenuItem1.Name = "noGridLinesToolStripMenuItem1";
+            this.noGridLinesToolStripMenuItem1.Size = new System.Drawing.Size(145, 22);
+            this.noGridLinesToolStripMenuItem1.Text = "&No Grid Lines";
+            this.noGridLinesToolStripMenuItem1.Click += new System.EventHandler(this.noGridLinesToolStripMenuItem1_Click);
             // 
             // smallDotsToolStripMenuItem
             // 
@@ -232,35 +232,35 @@ namespace SyneRen.ReportControl
             this.gridLineColorToolStripMenuItem.Text = "Grid Line &Color...";
             this.gridLineColorToolStripMenuItem.Click += new System.EventHandler(this.gridLineColorToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem1
+            // columnHeadersToolStripMenuItem
             // 
-            this.toolStripMenuItem1.Checked = true;
-            this.toolStripMenuItem1.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-            this.toolStripMenuItem1.ShortcutKeys = ((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Shift)
+            this.columnHeadersToolStripMenuItem.Checked = true;
+            this.columnHeadersToolStripMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.columnHeadersToolStripMenuItem.Name = "columnHeadersToolStripMenuItem";
+            this.columnHeadersToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Shift)
                         | System.Windows.Forms.Keys.V)));
-            this.toolStripMenuItem1.Size = new System.Drawing.Size(236, 22);
-            this.toolStripMenuItem1.Text = "Column Header&s";
-            this.toolStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+            this.columnHeadersToolStripMenuItem.Size = new System.Drawing.Size(236, 22);
+            this.columnHeadersToolStripMenuItem.Text = "Column Header&s";
+            this.columnHeadersToolStripMenuItem.Click += new System.EventHandler(this.columnHeadersToolStripMenuItem_Click);
             // 
             // toolStripSeparator4
             // 
             this.toolStripSeparator4.Name = "toolStripSeparator4";
             this.toolStripSeparator4.Size = new System.Drawing.Size(233, 6);
             // 
-            // autoFormatToolStripMenuItem
+            // freezeColumnsToolStripMenuItem
             // 
-            this.autoFormatToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.freezeColumnsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.none0ToolStripMenuItem,
-            this.toolStripMenuItem2,
-            this.toolStripMenuItem3,
-            this.toolStripMenuItem4,
-            this.toolStripMenuItem5,
-            this.toolStripMenuItem6});
-            this.autoFormatToolStripMenuItem.Name = "autoFormatToolStripMenuItem";
-            this.autoFormatToolStripMenuItem.Size = new System.Drawing.Size(236, 22);
-            this.autoFormatToolStripMenuItem.Text = "Freeze C&olumns";
-            this.autoFormatToolStripMenuItem.Click += new System.EventHandler(this.autoFormatToolStripMenuItem_Click);
+            this.freeze1ToolStripMenuItem,
+            this.freeze2ToolStripMenuItem,
+            this.freeze3ToolStripMenuItem,
+            this.freeze4ToolStripMenuItem,
+            this.freeze5ToolStripMenuItem});
+            this.freezeColumnsToolStripMenuItem.Name = "freezeColumnsToolStripMenuItem";
+            this.freezeColumnsToolStripMenuItem.Size = new System.Drawing.Size(236, 22);
+            this.freezeColumnsToolStripMenuItem.Text = "Freeze C&olumns";
+            this.freezeColumnsToolStripMenuItem.Click += new System.EventHandler(this.freezeColumnsToolStripMenuItem_Click);
             // 
             // none0ToolStripMenuItem
             // 
@@ -269,40 +269,40 @@ namespace SyneRen.ReportControl
             this.none0ToolStripMenuItem.Text = "&None(0)";
             this.none0ToolStripMenuItem.Click += new System.EventHandler(this.none0ToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem2
+            // freeze1ToolStripMenuItem
             // 
-            this.toolStripMenuItem2.Name = "toolStripMenuItem2";
-            this.toolStripMenuItem2.Size = new System.Drawing.Size(117, 22);
-            this.toolStripMenuItem2.Text = "&1";
-            this.toolStripMenuItem2.Click += new System.EventHandler(this.toolStripMenuItem2_Click);
+            this.freeze1ToolStripMenuItem.Name = "freeze1ToolStripMenuItem";
+            this.freeze1ToolStripMenuItem.Size = new System.Drawing.Size(117, 22);
+            this.freeze1ToolStripMenuItem.Text = "&1";
+            this.freeze1ToolStripMenuItem.Click += new System.EventHandler(this.freeze1ToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem3
+            // freeze2ToolStripMenuItem
             // 
-            this.toolStripMenuItem3.Name = "toolStripMenuItem3";
-            this.toolStripMenuItem3.Size = new System.Drawing.Size(117, 22);
-            this.toolStripMenuItem3.Text = "&2";
-            this.toolStripMenuItem3.Click += new System.EventHandler(this.toolStripMenuItem3_Click);
+            this.freeze2ToolStripMenuItem.Name = "freeze2ToolStripMenuItem";
+            this.freeze2ToolStripMenuItem.Size = new System.Drawing.Size(117, 22);
+            this.freeze2ToolStripMenuItem.Text = "&2";
+            this.freeze2ToolStripMenuItem.Click += new System.EventHandler(this.freeze2ToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem4
+            // freeze3ToolStripMenuItem
             // 
-            this.toolStripMenuItem4.Name = "toolStripMenuItem4";
-            this.toolStripMenuItem4.Size = new System.Drawing.Size(117, 22);
-            this.toolStripMenuItem4.Text = "&3";
-            this.toolStripMenuItem4.Click += new System.EventHandler(this.toolStripMenuItem4_Click);
+            this.freeze3ToolStripMenuItem.Name = "freeze3ToolStripMenuItem";
+            this.freeze3ToolStripMenuItem.Size = new System.Drawing.Size(117, 22);
+            this.freeze3ToolStripMenuItem.Text = "&3";
+            this.freeze3ToolStripMenuItem.Click += new System.EventHandler(this.freeze3ToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem5
+            // freeze4ToolStripMenuItem
             // 
-            this.toolStripMenuItem5.Name = "toolStripMenuItem5";
-            this.toolStripMenuItem5.Size = new System.Drawing.Size(117, 22);
-            this.toolStripMenuItem5.Text = "&4";
-            this.toolStripMenuItem5.Click += new System.EventHandler(this.toolStripMenuItem5_Click);
+            this.freeze4ToolStripMenuItem.Name = "freeze4ToolStripMenuItem";
+            this.freeze4ToolStripMenuItem.Size = new System.Drawing.Size(117, 22);
+            this.freeze4ToolStripMenuItem.Text = "&4";
+            this.freeze4ToolStripMenuItem.Click += new System.EventHandler(this.freeze4ToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem6
+            // freeze5ToolStripMenuItem
             // 
-            this.toolStripMenuItem6.Name = "toolStripMenuItem6";
-            this.toolStripMenuItem6.Size = new System.Drawing.Size(117, 22);
-            this.toolStripMenuItem6.Text = "&5";
-            this.toolStripMenuItem6.Click += new System.EventHandler(this.toolStripMenuItem6_Click);
+            this.freeze5ToolStripMenuItem.Name = "freeze5ToolStripMenuItem";
+            this.freeze5ToolStripMenuItem.Size = new System.Drawing.Size(117, 22);
+            this.freeze5ToolStripMenuItem.Text = "&5";
+            this.freeze5ToolStripMenuItem.Click += new System.EventHandler(this.freeze5ToolStripMenuItem_Click);
             // 
             // toolStripSeparator5
             // 
@@ -490,23 +490,23 @@ namespace SyneRen.ReportControl
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
         private System.Windows.Forms.ToolStripMenuItem customizeToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem autoFormatToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem freezeColumnsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem none0ToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem2;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem3;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem4;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem5;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem6;
+        private System.Windows.Forms.ToolStripMenuItem freeze1ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem freeze2ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem freeze3ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem freeze4ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem freeze5ToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
         private System.Windows.Forms.ToolStripMenuItem gridLineStylesToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem horizontalToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem verticalToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem noGridLinesToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem vertsmallDotsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem horizontalSmallDotsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem largeDotsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem dashesToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem solidToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem noGirdLinesToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem noGridLinesToolStripMenuItem1;
         private System.Windows.Forms.ToolStripMenuItem smallDotsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem largeDotsToolStripMenuItem1;
         private System.Windows.Forms.ToolStripMenuItem dashesToolStripMenuItem1;
@@ -518,7 +518,7 @@ namespace SyneRen.ReportControl
         private System.Windows.Forms.ToolStripMenuItem filterTextToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator6;
         public AxXtremeReportControl.AxReportControl wndReportControl;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem columnHeadersToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem resetViewToolStripMenuItem;
 
     }

@@ -43,16 +43,16 @@ namespace SyneRen.ReportControl
             this.autoToolStripMenuItem.Checked = this.wndReportControl.PreviewMode;
             this.automaticColumnSizingToolStripMenuItem.Checked = this.wndReportControl.AutoColumnSizing;
             this.groupByBoxToolStripMenuItem.Checked = this.wndReportControl.ShowGroupBox;
-            this.toolStripMenuItem1.Checked = this.wndReportControl.ShowHeader;
+            this.columnHeadersToolStripMenuItem.Checked = this.wndReportControl.ShowHeader;
             // All ten grid-style items are cleared first. A style not listed in the switches below
             // then leaves no item checked.
-            this.vertsmallDotsToolStripMenuItem.Checked = false;
+            this.horizontalSmallDotsToolStripMenuItem.Checked = false;
             this.noGridLinesToolStripMenuItem.Checked = false;
             this.largeDotsToolStripMenuItem.Checked = false;
             this.dashesToolStripMenuItem.Checked = false;
             this.solidToolStripMenuItem.Checked = false;
             this.smallDotsToolStripMenuItem.Checked = false;
-            this.noGirdLinesToolStripMenuItem.Checked = false;
+            this.noGridLinesToolStripMenuItem1.Checked = false;
             this.largeDotsToolStripMenuItem1.Checked = false;
             this.dashesToolStripMenuItem1.Checked = false;
             this.solidToolStripMenuItem1.Checked = false;
@@ -60,9 +60,7 @@ namespace SyneRen.ReportControl
             switch (this.wndReportControl.PaintManager.HorizontalGridStyle)
             {
                 case XTPReportGridStyle.xtpGridSmallDots:
-                    // vertsmallDotsToolStripMenuItem belongs to the Horizontal submenu, even
-                    // though its name begins with "vert".
-                    this.vertsmallDotsToolStripMenuItem.Checked = true;
+                    this.horizontalSmallDotsToolStripMenuItem.Checked = true;
                     break;
                 case XTPReportGridStyle.xtpGridNoLines:
                     this.noGridLinesToolStripMenuItem.Checked = true;
@@ -84,7 +82,7 @@ namespace SyneRen.ReportControl
                     this.smallDotsToolStripMenuItem.Checked = true;
                     break;
                 case XTPReportGridStyle.xtpGridNoLines:
-                    this.noGirdLinesToolStripMenuItem.Checked = true;
+                    this.noGridLinesToolStripMenuItem1.Checked = true;
                     break;
                 case XTPReportGridStyle.xtpGridSolid:
                     this.solidToolStripMenuItem1.Checked = true;
@@ -222,13 +220,13 @@ namespace SyneRen.ReportControl
                 this.dashesToolStripMenuItem.Checked = false;
                 this.largeDotsToolStripMenuItem.Checked = false;
                 this.noGridLinesToolStripMenuItem.Checked = false;
-                this.vertsmallDotsToolStripMenuItem.Checked = false;
+                this.horizontalSmallDotsToolStripMenuItem.Checked = false;
                 this.solidToolStripMenuItem.Checked = false;
 
                 switch (this.wndReportControl.PaintManager.HorizontalGridStyle)
                 {
                     case XTPReportGridStyle.xtpGridSmallDots:
-                        this.vertsmallDotsToolStripMenuItem.Checked = true;
+                        this.horizontalSmallDotsToolStripMenuItem.Checked = true;
                         break;
                     case XTPReportGridStyle.xtpGridNoLines:
                         this.noGridLinesToolStripMenuItem.Checked = true;
@@ -250,7 +248,7 @@ namespace SyneRen.ReportControl
 
                 this.dashesToolStripMenuItem1.Checked = false;
                 this.largeDotsToolStripMenuItem1.Checked = false;
-                this.noGirdLinesToolStripMenuItem.Checked = false;
+                this.noGridLinesToolStripMenuItem1.Checked = false;
                 this.smallDotsToolStripMenuItem.Checked = false;
                 this.solidToolStripMenuItem1.Checked = false;
 
@@ -260,7 +258,7 @@ namespace SyneRen.ReportControl
                         this.smallDotsToolStripMenuItem.Checked = true;
                         break;
                     case XTPReportGridStyle.xtpGridNoLines:
-                        this.noGirdLinesToolStripMenuItem.Checked = true;
+                        this.noGridLinesToolStripMenuItem1.Checked = true;
                         break;
                     case XTPReportGridStyle.xtpGridSolid:
                         this.solidToolStripMenuItem1.Checked = true;
@@ -308,11 +306,11 @@ namespace SyneRen.ReportControl
                 }
 
                 this.none0ToolStripMenuItem.Checked = false;
-                this.toolStripMenuItem2.Checked = false;
-                this.toolStripMenuItem3.Checked = false;
-                this.toolStripMenuItem4.Checked = false;
-                this.toolStripMenuItem5.Checked = false;
-                this.toolStripMenuItem6.Checked = false;
+                this.freeze1ToolStripMenuItem.Checked = false;
+                this.freeze2ToolStripMenuItem.Checked = false;
+                this.freeze3ToolStripMenuItem.Checked = false;
+                this.freeze4ToolStripMenuItem.Checked = false;
+                this.freeze5ToolStripMenuItem.Checked = false;
 
                 // Only counts 0 to 5 have menu items. Any other frozen count leaves all six
                 // unchecked.
@@ -322,27 +320,27 @@ namespace SyneRen.ReportControl
                         this.none0ToolStripMenuItem.Checked = true;
                         break;
                     case 1:
-                        this.toolStripMenuItem2.Checked = true;
+                        this.freeze1ToolStripMenuItem.Checked = true;
                         break;
                     case 2:
-                        this.toolStripMenuItem3.Checked = true;
+                        this.freeze2ToolStripMenuItem.Checked = true;
                         break;
                     case 3:
-                        this.toolStripMenuItem4.Checked = true;
+                        this.freeze3ToolStripMenuItem.Checked = true;
                         break;
                     case 4:
-                        this.toolStripMenuItem5.Checked = true;
+                        this.freeze4ToolStripMenuItem.Checked = true;
                         break;
                     case 5:
-                        this.toolStripMenuItem6.Checked = true;
+                        this.freeze5ToolStripMenuItem.Checked = true;
                         break;
                 }
 
-                this.toolStripMenuItem1.Checked = false;
+                this.columnHeadersToolStripMenuItem.Checked = false;
 
                 if (this.wndReportControl.ShowHeader == true)
                 {
-                    this.toolStripMenuItem1.Checked = true;
+                    this.columnHeadersToolStripMenuItem.Checked = true;
                 }
 
                 this.groupByFieldToolStripMenuItem.Checked = false;
@@ -476,7 +474,7 @@ namespace SyneRen.ReportControl
             }
         }
 
-        private void autoFormatToolStripMenuItem_Click(object sender, EventArgs e)
+        private void freezeColumnsToolStripMenuItem_Click(object sender, EventArgs e)
         {
 
         }
@@ -489,31 +487,31 @@ namespace SyneRen.ReportControl
             this.wndReportControl.FreezeColumnsCount = 0;
         }
 
-        private void toolStripMenuItem2_Click(object sender, EventArgs e)
+        private void freeze1ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             this.wndReportControl.AutoColumnSizing = false;
             this.wndReportControl.FreezeColumnsCount = 1;
         }
 
-        private void toolStripMenuItem3_Click(object sender, EventArgs e)
+        private void freeze2ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             this.wndReportControl.AutoColumnSizing = false;
             this.wndReportControl.FreezeColumnsCount = 2;
         }
 
-        private void toolStripMenuItem4_Click(object sender, EventArgs e)
+        private void freeze3ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             this.wndReportControl.AutoColumnSizing = false;
             this.wndReportControl.FreezeColumnsCount = 3;
         }
 
-        private void toolStripMenuItem5_Click(object sender, EventArgs e)
+        private void freeze4ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             this.wndReportControl.AutoColumnSizing = false;
             this.wndReportControl.FreezeColumnsCount = 4;
         }
 
-        private void toolStripMenuItem6_Click(object sender, EventArgs e)
+        private void freeze5ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             this.wndReportControl.AutoColumnSizing = false;
             this.wndReportControl.FreezeColumnsCount = 5;
@@ -538,7 +536,7 @@ namespace SyneRen.ReportControl
         {
             this.wndReportControl.PaintManager.HorizontalGridStyle = XTPReportGridStyle.xtpGridNoLines;
             this.noGridLinesToolStripMenuItem.Checked = true;
-            this.vertsmallDotsToolStripMenuItem.Checked = false;
+            this.horizontalSmallDotsToolStripMenuItem.Checked = false;
             this.largeDotsToolStripMenuItem.Checked = false;
             this.dashesToolStripMenuItem.Checked = false;
             this.solidToolStripMenuItem.Checked = false;
@@ -553,7 +551,7 @@ namespace SyneRen.ReportControl
         private void largeDotsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             this.wndReportControl.PaintManager.HorizontalGridStyle = XTPReportGridStyle.xtpGridLargeDots;
-            this.vertsmallDotsToolStripMenuItem.Checked = false;
+            this.horizontalSmallDotsToolStripMenuItem.Checked = false;
             this.noGridLinesToolStripMenuItem.Checked = false;
             this.largeDotsToolStripMenuItem.Checked = true;
             this.dashesToolStripMenuItem.Checked = false;
@@ -564,7 +562,7 @@ namespace SyneRen.ReportControl
         private void dashesToolStripMenuItem_Click(object sender, EventArgs e)
         {
             this.wndReportControl.PaintManager.HorizontalGridStyle = XTPReportGridStyle.xtpGridDashes;
-            this.vertsmallDotsToolStripMenuItem.Checked = false;
+            this.horizontalSmallDotsToolStripMenuItem.Checked = false;
             this.noGridLinesToolStripMenuItem.Checked = false;
             this.largeDotsToolStripMenuItem.Checked = false;
             this.dashesToolStripMenuItem.Checked = true;
@@ -575,7 +573,7 @@ namespace SyneRen.ReportControl
         private void solidToolStripMenuItem_Click(object sender, EventArgs e)
         {
             this.wndReportControl.PaintManager.HorizontalGridStyle = XTPReportGridStyle.xtpGridSolid;
-            this.vertsmallDotsToolStripMenuItem.Checked = false;
+            this.horizontalSmallDotsToolStripMenuItem.Checked = false;
             this.noGridLinesToolStripMenuItem.Checked = false;
             this.largeDotsToolStripMenuItem.Checked = false;
             this.dashesToolStripMenuItem.Checked = false;
@@ -583,10 +581,10 @@ namespace SyneRen.ReportControl
             this.wndReportControl.Redraw();
         }
 
-        private void noGirdLinesToolStripMenuItem_Click(object sender, EventArgs e)
+        private void noGridLinesToolStripMenuItem1_Click(object sender, EventArgs e)
         {
             this.wndReportControl.PaintManager.VerticalGridStyle =XTPReportGridStyle.xtpGridNoLines;
-            this.noGirdLinesToolStripMenuItem.Checked = true;
+            this.noGridLinesToolStripMenuItem1.Checked = true;
             this.smallDotsToolStripMenuItem.Checked = false;
             this.largeDotsToolStripMenuItem1.Checked = false;
             this.dashesToolStripMenuItem1.Checked = false;
@@ -597,7 +595,7 @@ namespace SyneRen.ReportControl
         private void smallDotsToolStripMenuItem_Click_1(object sender, EventArgs e)
         {
             this.wndReportControl.PaintManager.VerticalGridStyle = XTPReportGridStyle.xtpGridSmallDots;
-            this.noGirdLinesToolStripMenuItem.Checked = false;
+            this.noGridLinesToolStripMenuItem1.Checked = false;
             this.largeDotsToolStripMenuItem1.Checked = false;
             this.dashesToolStripMenuItem1.Checked = false;
             this.solidToolStripMenuItem1.Checked = false;
@@ -609,7 +607,7 @@ namespace SyneRen.ReportControl
         {
             this.wndReportControl.PaintManager.VerticalGridStyle =XTPReportGridStyle.xtpGridLargeDots;
             this.smallDotsToolStripMenuItem.Checked = false;
-            this.noGirdLinesToolStripMenuItem.Checked = false;
+            this.noGridLinesToolStripMenuItem1.Checked = false;
             this.largeDotsToolStripMenuItem1.Checked = true;
             this.dashesToolStripMenuItem1.Checked = false;
             this.solidToolStripMenuItem1.Checked = false;
@@ -620,7 +618,7 @@ namespace SyneRen.ReportControl
         {
             this.wndReportControl.PaintManager.VerticalGridStyle =XTPReportGridStyle.xtpGridDashes;
             this.smallDotsToolStripMenuItem.Checked = false;
-            this.noGirdLinesToolStripMenuItem.Checked = false;
+            this.noGridLinesToolStripMenuItem1.Checked = false;
             this.largeDotsToolStripMenuItem1.Checked = false;
             this.dashesToolStripMenuItem1.Checked = true;
             this.solidToolStripMenuItem1.Checked = false;
@@ -631,7 +629,7 @@ namespace SyneRen.ReportControl
         {
             this.wndReportControl.PaintManager.VerticalGridStyle = XTPReportGridStyle.xtpGridSolid;
             this.smallDotsToolStripMenuItem.Checked = false;
-            this.noGirdLinesToolStripMenuItem.Checked = false;
+            this.noGridLinesToolStripMenuItem1.Checked = false;
             this.largeDotsToolStripMenuItem1.Checked = false;
             this.dashesToolStripMenuItem1.Checked = false;
             this.solidToolStripMenuItem1.Checked = true;
@@ -670,10 +668,10 @@ namespace SyneRen.ReportControl
             }
         }
 
-        private void vertsmallDotsToolStripMenuItem_Click(object sender, EventArgs e)
+        private void horizontalSmallDotsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             this.wndReportControl.PaintManager.HorizontalGridStyle = XTPReportGridStyle.xtpGridSmallDots;
-            this.vertsmallDotsToolStripMenuItem.Checked = true;
+            this.horizontalSmallDotsToolStripMenuItem.Checked = true;
             this.noGridLinesToolStripMenuItem.Checked = false;
             this.largeDotsToolStripMenuItem.Checked = false;
             this.dashesToolStripMenuItem.Checked = false;
@@ -734,15 +732,15 @@ namespace SyneRen.ReportControl
         private void ShowHeaders()
         {
             EventArgs anE = new EventArgs();
-            this.toolStripMenuItem1_Click(this, anE);
+            this.columnHeadersToolStripMenuItem_Click(this, anE);
         }
 
-        private void toolStripMenuItem1_Click(object sender, EventArgs e)
+        private void columnHeadersToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // The check mark is flipped first, and the header visibility then follows the new
             // check state.
-            this.toolStripMenuItem1.Checked = !this.toolStripMenuItem1.Checked;
-            this.wndReportControl.ShowHeader = this.toolStripMenuItem1.Checked;
+            this.columnHeadersToolStripMenuItem.Checked = !this.columnHeadersToolStripMenuItem.Checked;
+            this.wndReportControl.ShowHeader = this.columnHeadersToolStripMenuItem.Checked;
         }
 
         private void wndReportControl_KeyDownEvent(object sender, AxXtremeReportControl._DReportControlEvents_KeyDownEvent e)
