@@ -100,7 +100,7 @@ namespace SyneRen.ReportControl
         {
             try
             {
-                return (this.wndReportControl.SaveSettings());
+                return this.wndReportControl.SaveSettings();
             }
             catch (Exception ex)
             {
@@ -136,8 +136,7 @@ namespace SyneRen.ReportControl
                 this.afrmFieldChooser.Show(this);
                 // The chooser's ActiveX object must be attached to the report control after Show,
                 // once the form has created its control.
-                FieldChooser fc = (FieldChooser)this.afrmFieldChooser.wndFieldChooser.GetOcx();
-                this.wndReportControl.FieldChooser = fc;
+                this.wndReportControl.FieldChooser = (FieldChooser)this.afrmFieldChooser.wndFieldChooser.GetOcx();
             }
             else
             {
@@ -156,8 +155,7 @@ namespace SyneRen.ReportControl
                     point1.Y = point1.Y - 60;
                     this.afrmFieldChooser.Location = point1;
                     this.afrmFieldChooser.Show(this);
-                    FieldChooser fc = (FieldChooser)this.afrmFieldChooser.wndFieldChooser.GetOcx();
-                    this.wndReportControl.FieldChooser = fc;
+                    this.wndReportControl.FieldChooser = (FieldChooser)this.afrmFieldChooser.wndFieldChooser.GetOcx();
                 }
             }
             // Setting StartPosition once the form is already shown does not move it.
@@ -399,8 +397,7 @@ namespace SyneRen.ReportControl
 
         private void BestFit()
         {
-            EventArgs anE = new EventArgs();
-            this.bestFitToolStripMenuItem_Click(this, anE);
+            this.bestFitToolStripMenuItem_Click(this, new EventArgs());
         }
 
         private void bestFitToolStripMenuItem_Click(object sender, EventArgs e)
@@ -649,7 +646,7 @@ namespace SyneRen.ReportControl
             // Reverses RGB: the low byte becomes red, bits 8 to 15 become green and bits 16 to 23
             // become blue. 0x563412 comes back as R=0x12, G=0x34, B=0x56 with full alpha, and any
             // bits above 23 are ignored.
-            return Color.FromArgb((Int32)(color & 0xFF), (Int32)((color & 0xFF00) >> 8), (Int32)((color & 0xFF0000) >> 16));
+            return Color.FromArgb(color & 0xFF, (color & 0xFF00) >> 8, (color & 0xFF0000) >> 16);
         }
 
         private void gridLineColorToolStripMenuItem_Click(object sender, EventArgs e)
@@ -662,8 +659,7 @@ namespace SyneRen.ReportControl
             {
                 // PaintManager stores the colour packed as COLORREF, not as an ARGB Color, so it
                 // is converted before being assigned.
-                UInt32 New_Color = this.RGB(this.colorDialog1.Color);
-                this.wndReportControl.PaintManager.GridLineColor = New_Color;
+                this.wndReportControl.PaintManager.GridLineColor = this.RGB(this.colorDialog1.Color);
                 this.wndReportControl.Redraw();
             }
         }
@@ -681,8 +677,7 @@ namespace SyneRen.ReportControl
 
         public void ShowFilterTextBox()
         {
-            EventArgs anE = new EventArgs();
-            this.filterTextToolStripMenuItem_Click(this, anE);
+            this.filterTextToolStripMenuItem_Click(this, new EventArgs());
         }
 
         private void filterTextToolStripMenuItem_Click(object sender, EventArgs e)
@@ -692,8 +687,7 @@ namespace SyneRen.ReportControl
                 if (this.afrmFilterRows == null)
                 {
                     this.afrmFilterRows = new frmFilterRows();
-                    Point aPoint = new Point(0,0);
-                    Point pos = this.PointToScreen(aPoint);
+                    Point pos = this.PointToScreen(new Point(0, 0));
                     afrmFilterRows.StartPosition = FormStartPosition.Manual;
                     // Places the form 50 pixels right of and 50 pixels below this control's
                     // top-left corner on screen.
@@ -713,8 +707,7 @@ namespace SyneRen.ReportControl
                     else
                     {
                         this.afrmFilterRows = new frmFilterRows();
-                        Point aPoint = new Point(0, 0);
-                        Point pos = this.PointToScreen(aPoint);
+                        Point pos = this.PointToScreen(new Point(0, 0));
                         afrmFilterRows.StartPosition = FormStartPosition.Manual;
                         afrmFilterRows.Left = pos.X + 50;
                         afrmFilterRows.Top = pos.Y + 50;
@@ -731,8 +724,7 @@ namespace SyneRen.ReportControl
 
         private void ShowHeaders()
         {
-            EventArgs anE = new EventArgs();
-            this.columnHeadersToolStripMenuItem_Click(this, anE);
+            this.columnHeadersToolStripMenuItem_Click(this, new EventArgs());
         }
 
         private void columnHeadersToolStripMenuItem_Click(object sender, EventArgs e)
