@@ -754,8 +754,7 @@ namespace SyneRen.ReportControl
             // ColumnClick, it does not update TrackingColumn.
             if (e.shift == 2 && e.keyCode == (int)Keys.F1)
             {
-                Point point1 = new Point(MousePosition.X, MousePosition.Y);
-                this.contextMenuStrip1.Show(point1);
+                this.contextMenuStrip1.Show(MousePosition);
             }//CTRL + F5
             // These checks run separately from the else-if chain above, but they cannot overlap
             // with it because each one needs a different key or modifier combination.
